@@ -1,0 +1,19 @@
+using System;
+using System.Collections.Generic;
+using ProtoBuf;
+
+namespace SAC.Shared.DTO.Friend
+{
+	[ProtoContract]
+	public class AcceptFriendRequestDto : BaseRequestDTO
+	{
+		[ProtoMember(1)]
+		public String AccountId { get; set; }
+
+		/// <summary>
+		/// An empty list is not sent and reads back as null.
+		/// </summary>
+		[ProtoMember(2)]
+		public List<String> Friends { get; set; }
+	}
+}
