@@ -3,7 +3,6 @@ using Chimera.Library.Components.Interfaces;
 using SAC.Shared.Enums;
 using ProtoBuf;
 using Chimera.Library.Components.DotNet;
-using SAC.Shared.Enums.GameConfiguration;
 
 namespace SAC.Shared.BalancingData
 {

@@ -68,6 +68,8 @@ namespace SAC.Shared.Enums
 		SpiritSoulPenetration = 70,
 		SpiritSoulThorns = 71,
         Crystal = 72,
+        Memory = 73,
+        CompanionDice = 74,
         Valuable = 80,
         Blueprint = 100,
 		Chest = 110,

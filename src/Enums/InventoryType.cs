@@ -15,6 +15,9 @@ namespace SAC.Shared.Enums
         Currency = 7,
         Resources = 8,
 		Chest = 9,
-		Custom = 10
+		Custom = 10,
+		Vote = 11,
+		Quest = 12,
+		Key = 13
 	}
 }

@@ -1,9 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Chimera.Library.Components.Helper;
 using Chimera.Library.Components.Interfaces;
-using Chimera.Library.EnhancedClasses.ClientSpecific;
 using SAC.Shared.BalancingData;
 using SAC.Shared.Enums;
 using SAC.Shared.Interfaces;

@@ -97,20 +97,20 @@ namespace SAC.Shared.Models
         /// </summary>
         public bool IsStackable()
         {
-            return Type == (int)SAC.Shared.Config.GameData.InventoryType.Material || Type == (int)SAC.Shared.Config.GameData.InventoryType.Consumable || Type == (int)SAC.Shared.Config.GameData.InventoryType.Vote || Subtype == (int)SAC.Shared.Config.GameData.InventorySubType.Memory || Subtype == (int)SAC.Shared.Config.GameData.InventorySubType.CompanionDice;
+            return Type == (int)SAC.Shared.Enums.InventoryType.Resources || Type == (int)SAC.Shared.Enums.InventoryType.Consumable || Type == (int)SAC.Shared.Enums.InventoryType.Vote || Subtype == (int)SAC.Shared.Enums.InventorySubType.Memory || Subtype == (int)SAC.Shared.Enums.InventorySubType.CompanionDice;
         }
         
         public bool IsEquipment()
         {
-            return Type == (int)SAC.Shared.Config.GameData.InventoryType.Weapon || Type == (int)SAC.Shared.Config.GameData.InventoryType.Armor || Type == (int)SAC.Shared.Config.GameData.InventoryType.Spirit;
+            return Type == (int)SAC.Shared.Enums.InventoryType.Hands || Type == (int)SAC.Shared.Enums.InventoryType.Armor || Type == (int)SAC.Shared.Enums.InventoryType.Spirit;
         }
         
         /// <summary>
-        /// Only Consumable and Material qualify; Vote items stack but are not removed at zero.
+        /// Only Consumable and Resources qualify; Vote items stack but are not removed at zero.
         /// </summary>
         public bool IsRemovableIfEmpty()
         {
-            return Type == (int)SAC.Shared.Config.GameData.InventoryType.Consumable || Type == (int)SAC.Shared.Config.GameData.InventoryType.Material;
+            return Type == (int)SAC.Shared.Enums.InventoryType.Consumable || Type == (int)SAC.Shared.Enums.InventoryType.Resources;
         }
         
         /// <summary>
@@ -118,7 +118,7 @@ namespace SAC.Shared.Models
         /// </summary>
         public bool IsDisplayedInInventory()
         {
-            return Type != (int)SAC.Shared.Config.GameData.InventoryType.Vote && Type != (int)SAC.Shared.Config.GameData.InventoryType.Quest && Type != (int)SAC.Shared.Config.GameData.InventoryType.Key && Subtype != (int)SAC.Shared.Config.GameData.InventorySubType.Memory;
+            return Type != (int)SAC.Shared.Enums.InventoryType.Vote && Type != (int)SAC.Shared.Enums.InventoryType.Quest && Type != (int)SAC.Shared.Enums.InventoryType.Key && Subtype != (int)SAC.Shared.Enums.InventorySubType.Memory;
         }
 	}
 }
