@@ -135,12 +135,16 @@ namespace SAC.Shared.Services
 
             // Passing true means a nested chest entry is opened and rolled in turn.
             var rolledData = RollGenericBalancingTypeByWeight(balancingDataWithWeigths, true);
+            if (rolledData == null)
+            {
+                return null;
+            }
+
             var copyOfRolledData = new LootBalancingData();
             // The result is copied so the randomized Value below does not alter the shared
             // balancing entry.
             copyOfRolledData = rolledData.GetDeepCopy();
-            // With Value 10 and Span 3, the result falls in 7 to 12, since the upper bound of
-            // Random.Next is exclusive.
+            // With Value 10 and Span 3, the result falls in 7 to 13.
             copyOfRolledData.Value = GetRandomInSpan(copyOfRolledData.Value, (int)copyOfRolledData.Span);
 
             return copyOfRolledData;
@@ -316,10 +320,11 @@ namespace SAC.Shared.Services
             {
                 isInLowerBound = false;
                 isInUpperBound = false;
-                // Loot level 0 or a negative min skips both bounds, so that entry always passes.
+                // Loot level 0 skips both bounds, so that entry always passes; a negative min or
+                // max skips its own bound.
                 if (lootBalancingData.Key.LootLevel == 0 || minLootLevel < 0 || lootBalancingData.Key.LootLevel >= levelRangeMin)
                     isInLowerBound = true;
-                if (lootBalancingData.Key.LootLevel == 0 || minLootLevel < 0 || lootBalancingData.Key.LootLevel <= levelRangeMax)
+                if (lootBalancingData.Key.LootLevel == 0 || maxLootLevel < 0 || lootBalancingData.Key.LootLevel <= levelRangeMax)
                     isInUpperBound = true;
                 if (isInLowerBound && isInUpperBound)
                     returnDictionary.Add(lootBalancingData.Key, lootBalancingData.Value);
@@ -340,7 +345,7 @@ namespace SAC.Shared.Services
             if(span > 0)
             {
                 // The lower bound is clamped at 0, so a small value never becomes negative.
-                returnValue = m_random.Next(Math.Max(0, value - span), value + span);
+                returnValue = m_random.Next(Math.Max(0, value - span), value + span + 1);
             }
             return returnValue;
         }
@@ -381,9 +386,9 @@ namespace SAC.Shared.Services
             {
                 temp += kvP.Value;
 
-                // Comparing with <= lets the result fall into the first entry one earlier; an
-                // entry of weight 0 can still be picked when the running sum is 0.
-                if (result <= temp)
+                // The result hits the entry whose weight span holds it, so an entry of weight 0
+                // is never picked.
+                if (result < temp)
                 {
                     var balancingData = kvP.Key;
                         
@@ -411,8 +416,8 @@ namespace SAC.Shared.Services
                 }
             }
 
-            // Reached only when no entry was hit, for example when the weights sum to a negative
-            // value.
+            // Reached only when no entry was hit, for example when all weights are 0 or they sum
+            // to a negative value.
             var stringBuilder = new StringBuilder();
             foreach (var key in dictionaryToRollFrom.Keys)
             {
