@@ -2,7 +2,8 @@ namespace SAC.Shared.Enums
 {
     /// <summary>
     /// None to LastShopTime take values 0 to 20, and Event is pinned to 21 so the members after it
-    /// continue from there. Inserting a member before Event or after it shifts the numbers of the
+    /// continue from there up to 46. IsMonthlyPayoutAvailable is pinned to 47, the first number
+    /// none of them takes. Inserting a member before Event or after it shifts the numbers of the
     /// members that follow.
     /// </summary>
     public enum RequirementType
@@ -28,7 +29,7 @@ namespace SAC.Shared.Enums
         BoughtInCategory,
         NotBoughtInCategory,
         LastShopTime,
-        IsMonthlyPayoutAvailable = 29,
+        IsMonthlyPayoutAvailable = 47,
         Event = 21,
         GachaEventActive,
         IsVipLevel,

@@ -254,12 +254,11 @@ namespace SAC.Shared.Services
 		private bool IsRequirementFulfilled(Requirement requirement, CharacterData characterData, List<InventoryData> inventoryList, PlayerVipData playerVipData,
 			Dictionary<string, SpecialOfferData> specialOffers, ShopHelper shopHelper, long lastRealMoneyPurchaseTimestamp)
 		{
-			// Only the shop and special-offer path reaches this switch. IsMonthlyPayoutAvailable
-			// is handled here as a diamond check against the VIP data. This differs from the
-			// purchase-age check it gets on the plain character path below.
+			// Only the shop and special-offer path reaches this switch. PurchasedDiamonds is
+			// checked here against the VIP data.
 			switch (requirement.RequirementType)
 			{
-				case RequirementType.IsMonthlyPayoutAvailable:
+				case RequirementType.PurchasedDiamonds:
 					return CheckPurchasedDiamonds(requirement, playerVipData);
 
 				case RequirementType.SOWasActivatedBefore:
