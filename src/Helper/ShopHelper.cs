@@ -237,10 +237,10 @@ namespace SAC.Shared.Helper
                 return false;
             }
 
-            // Display requirements are enforced here only for offers with a fixed display window.
+            // Display requirements are evaluated and enforced here only for offers with a fixed
+            // display window.
             var isSpecialOfferByTimeActive = specialOfferBalancingData.DisplayStartTimestamp > 0 && specialOfferBalancingData.DisplayEndTimestamp > 0;
-            var meetsDisplayRequirements = m_requirementService.IsRequirementFulfilled(specialOfferBalancingData.DisplayRequirements, characterData, inventoryList, playerVipData, specialOfferDatas, shopHelper, lastRealMoneyPurchaseTimestamp);
-            if (isSpecialOfferByTimeActive && !meetsDisplayRequirements)
+            if (isSpecialOfferByTimeActive && !m_requirementService.IsRequirementFulfilled(specialOfferBalancingData.DisplayRequirements, characterData, inventoryList, playerVipData, specialOfferDatas, shopHelper, lastRealMoneyPurchaseTimestamp))
             {
                 return false;
             }
