@@ -340,9 +340,9 @@ namespace SAC.Shared.Helper
                 }
 
                 var startTimestamp = GetEventStartTimestamp(eventBalancingDataList[index]);
-                // Strict ">" means a timestamp exactly at the start does not count. This differs
-                // from the "<=" start checks in IsEventFulfilled and IsEventClaimed.
-                if (purchaseEventData.LastFulfillmentTimestamp > startTimestamp || purchaseEventData.LastClaimedTimestamp > startTimestamp)
+                // A timestamp exactly at the start counts, as in the "<=" start checks of
+                // IsEventFulfilled and IsEventClaimed.
+                if (purchaseEventData.LastFulfillmentTimestamp >= startTimestamp || purchaseEventData.LastClaimedTimestamp >= startTimestamp)
                 {
                     eventBalancingDataList.RemoveAt(index);
                 }
