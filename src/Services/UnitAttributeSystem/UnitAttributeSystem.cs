@@ -311,7 +311,7 @@ namespace SAC.Shared.Services.UnitAttributeSystem
 
                 // An empty main-hand slot falls back to the unit's default weapon. Other empty
                 // slots contribute nothing.
-                if (m_characterSetup.m_EquippedItems != null && !m_characterSetup.m_EquippedItems.TryGetValue(equipmentSubType, out equipmentIdent))
+                if (m_characterSetup.m_EquippedItems == null || !m_characterSetup.m_EquippedItems.TryGetValue(equipmentSubType, out equipmentIdent))
                 {
                     if (equipmentSubType == InventorySubType.MainHand)
                         nameId = "Default_Weapon_" + m_characterSetup.m_UnitName;
