@@ -10,11 +10,6 @@ namespace SAC.Shared.Tests
 {
     public class BattleHelperTests
     {
-        private static BattleHelper Battles(Game game)
-        {
-            return new BattleHelper(game.Loot, game.Inventory);
-        }
-
         [Fact]
         public void StageLootOpensFixedAndVariableChestsForEachBlitzRun()
         {
@@ -24,16 +19,16 @@ namespace SAC.Shared.Tests
                 .With(new LootBalancingData { NameId = "Orbs", InventorySubType = InventorySubType.Orb, ContentName = "Orb", Value = 3, LootLevel = 90 }, new LootBalancingData { NameId = "Sword", InventorySubType = InventorySubType.MainHand, ContentName = "Sword", Value = 1 });
             var stage = new StageBalancingData { NameId = "Stage", FixedChest = new List<string> { "Fixed" }, VariableChest = new Dictionary<string, int> { { "Variable", 1 } }, MinNumberOfChest = 2, MaxNumberOfChest = 2 };
 
-            var loot = Battles(game).GenerateStageLoot(new CharacterData { Level = 1 }, new List<InventoryData>(), stage, 3);
+            var loot = game.Battles.GenerateStageLoot(new CharacterData { Level = 1 }, new List<InventoryData>(), stage, 3);
 
             Assert.Equal(new[] { (55, 9) }.Concat(Enumerable.Repeat((1001, 1), 6)), loot.Select(item => (item.Name, item.Value)));
-            Assert.Equal(2, Battles(game).GenerateStageLoot(new CharacterData { Level = 1 }, new List<InventoryData>(), new StageBalancingData { FixedChest = new List<string> { "Fixed" }, VariableChest = new Dictionary<string, int> { { "Variable", 1 } } }).Count);
+            Assert.Equal(2, game.Battles.GenerateStageLoot(new CharacterData { Level = 1 }, new List<InventoryData>(), new StageBalancingData { FixedChest = new List<string> { "Fixed" }, VariableChest = new Dictionary<string, int> { { "Variable", 1 } } }).Count);
         }
 
         [Fact]
         public void StageAndDungeonChancesCountTheTriesOfToday()
         {
-            var battles = Battles(new Game());
+            var battles = new Game().Battles;
             var character = new CharacterData { CharacterStatsData = new CharacterStatsData { MapProgress = new Dictionary<string, StageStatsData> { { "Stage", new StageStatsData { NumberOfTriesToday = 3 } } }, DungeonChancesUsedToday = new Dictionary<string, int> { { "Dungeon", 2 } } } };
 
             Assert.True(battles.HasEnoughStageChancesToday(character, new StageBalancingData { NameId = "Stage", Chances = 5 }, 2));

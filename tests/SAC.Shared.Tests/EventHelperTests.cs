@@ -14,11 +14,6 @@ namespace SAC.Shared.Tests
         private static readonly DateTime Today = DateTime.UtcNow.Date;
         private static readonly CharacterData Character = new CharacterData { Level = 10 };
 
-        private static EventHelper Events(Game game)
-        {
-            return new EventHelper(game.Logger, game.Balancing, game.Timing, game.Requirements);
-        }
-
         private static EventBalancingData StartDateEvent(string nameId, int startInDays, int runningDays, EventType eventType = EventType.AdventureDay)
         {
             return new EventBalancingData { NameId = nameId, EventType = eventType, Recurring = EventRecurringType.StartDate, StartDate = Today.AddDays(startInDays).ToString("d.M.yyyy"), RunningDays = runningDays };
@@ -38,10 +33,10 @@ namespace SAC.Shared.Tests
         public void EventsOfTodayAreThoseRunningNow()
         {
             var weeklyToday = WeeklyEvent("WeeklyToday", 0, 1);
-            var events = Events(new Game().With(
+            var events = new Game().With(
                 StartDateEvent("Running", 0, 2), StartDateEvent("Ended", -5, 2), StartDateEvent("Future", 3, 1), StartDateEvent("Purchase", 0, 2, EventType.PurchaseEvent),
                 weeklyToday, WeeklyEvent("WeeklyEnded", -1, 1), WeeklyEvent("WeeklyLong", -2, 3),
-                new EventBalancingData { NameId = "Locked", Recurring = EventRecurringType.StartDate, StartDate = Today.ToString("d.M.yyyy"), RunningDays = 1, EventType = EventType.AdventureDay, Requirement = RequirementServiceTests.Req(RequirementType.CharacterLevel, RequirementCompareType.Higher, "50") }));
+                new EventBalancingData { NameId = "Locked", Recurring = EventRecurringType.StartDate, StartDate = Today.ToString("d.M.yyyy"), RunningDays = 1, EventType = EventType.AdventureDay, Requirement = RequirementServiceTests.Req(RequirementType.CharacterLevel, RequirementCompareType.Higher, "50") }).Events;
 
             Assert.Equal(new[] { "Running", "WeeklyToday", "WeeklyLong" }, events.GetActiveEventBalancingDataForADay(Character, null, EventType.AdventureDay).Select(e => e.NameId));
             Assert.Equal(new[] { "Running", "Purchase", "WeeklyToday", "WeeklyLong" }, events.GetActiveEventBalancingDataForADay(Character, null).Select(e => e.NameId));
@@ -54,7 +49,7 @@ namespace SAC.Shared.Tests
         [Fact]
         public void WithoutEventBalancingNoEventIsActive()
         {
-            var events = Events(new Game());
+            var events = new Game().Events;
 
             Assert.Null(events.GetActiveEventBalancingDataForADay(Character, null));
             Assert.False(events.IsAnyEventActive(EventType.None, Character, null));
@@ -63,7 +58,7 @@ namespace SAC.Shared.Tests
         [Fact]
         public void LootModifiersOfAllEventsAreListedTogether()
         {
-            var events = Events(new Game());
+            var events = new Game().Events;
             var modifiers = events.GetLootModifiers(new List<EventBalancingData>
             {
                 new EventBalancingData { LootModifier = new Dictionary<InventorySubType, float> { { InventorySubType.Gold, 2 } } },
@@ -79,7 +74,7 @@ namespace SAC.Shared.Tests
         public void PurchaseEventIsFoundFulfilledAndClaimed()
         {
             var purchaseEvent = PurchaseEvent(Today, new List<string> { "Gold" });
-            var events = Events(new Game().With(purchaseEvent).With(new ShopOfferBalancingData { NameId = "Offer", CategoryId = "Other" }, new ShopOfferBalancingData { NameId = "InCategory", CategoryId = "Category" }, new ShopOfferBalancingData { NameId = "Elsewhere", CategoryId = "Other" }));
+            var events = new Game().With(purchaseEvent).With(new ShopOfferBalancingData { NameId = "Offer", CategoryId = "Other" }, new ShopOfferBalancingData { NameId = "InCategory", CategoryId = "Category" }, new ShopOfferBalancingData { NameId = "Elsewhere", CategoryId = "Other" }).Events;
             Dictionary<string, PurchaseEventData> tracking = null;
 
             Assert.True(events.TryGetActivePurchaseEventForShopOffer("Offer", Character, null, ref tracking, out var found));
@@ -105,7 +100,7 @@ namespace SAC.Shared.Tests
         public void PurchaseEventWithoutRewardsIsClaimedOnFulfilment()
         {
             var purchaseEvent = PurchaseEvent(Today, null);
-            var events = Events(new Game().With(purchaseEvent));
+            var events = new Game().With(purchaseEvent).Events;
             var tracking = new Dictionary<string, PurchaseEventData> { { "Purchase", new PurchaseEventData() } };
 
             events.SetPurchaseEventDataFulfilledOrClaimed(purchaseEvent, ref tracking);
@@ -119,7 +114,7 @@ namespace SAC.Shared.Tests
         {
             var purchaseEvent = PurchaseEvent(Today, new List<string> { "Gold" });
             var game = new Game().With(purchaseEvent);
-            var events = Events(game);
+            var events = game.Events;
             var tracking = new Dictionary<string, PurchaseEventData> { { "Purchase", new PurchaseEventData { LastFulfillmentTimestamp = game.Timing.GetTimestamp(Today) } } };
 
             Assert.True(events.IsEventFulfilled(purchaseEvent, tracking));

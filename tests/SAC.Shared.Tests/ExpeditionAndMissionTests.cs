@@ -9,8 +9,6 @@ namespace SAC.Shared.Tests
 {
     public class ExpeditionAndMissionTests
     {
-        private static readonly long Now = new Game().Timing.GetCurrentTimestamp();
-
         [Fact]
         public void RunningExpeditionFinishesAfterItsDuration()
         {
@@ -29,7 +27,7 @@ namespace SAC.Shared.Tests
         public void PayoutMissionIsActiveUntilItsDurationEnds()
         {
             var missions = new MissionHelper(new Game().Timing);
-            var stats = new CharacterStatsData { BoughtPayoutMission = new Dictionary<string, KeyValuePair<long, long>> { { "Running", new KeyValuePair<long, long>(Now - 100, 1000) }, { "Over", new KeyValuePair<long, long>(Now - 1000, 100) } } };
+            var stats = new CharacterStatsData { BoughtPayoutMission = new Dictionary<string, KeyValuePair<long, long>> { { "Running", new KeyValuePair<long, long>(Game.Now - 100, 1000) }, { "Over", new KeyValuePair<long, long>(Game.Now - 1000, 100) } } };
 
             Assert.True(missions.IsActiveMission(stats, "Running"));
             Assert.True(missions.IsPayoutMissionExpired(stats, "Over"));

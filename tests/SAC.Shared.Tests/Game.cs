@@ -15,6 +15,11 @@ namespace SAC.Shared.Tests
         public readonly TimeSynchronizationServiceImpl Timing = new TimeSynchronizationServiceImpl();
         public readonly ILogger Logger = new StandardErrorLogger();
 
+        /// <summary>
+        /// The current Unix time, read once for the data a test makes.
+        /// </summary>
+        public static readonly long Now = new TimeSynchronizationServiceImpl().GetCurrentTimestamp();
+
         public Game With<T>(params T[] balancingData) where T : class, IBalancingData
         {
             Balancing.SetBalancingDataProvider(new ListBalancingDataProvider<T>(new List<T>(balancingData)));
@@ -24,6 +29,10 @@ namespace SAC.Shared.Tests
         public RequirementService Requirements => new RequirementService(Balancing, Timing, Logger);
         public InventoryHelper Inventory => new InventoryHelper(Logger, Balancing);
         public LootService Loot => new LootService(Logger, Balancing, Requirements, Inventory);
+        public ShopHelper Shop => new ShopHelper(Logger, Timing, Requirements, Balancing);
+        public EventHelper Events => new EventHelper(Logger, Balancing, Timing, Requirements);
+        public PvpHelper Pvp => new PvpHelper(Logger, Balancing, Timing, Inventory);
+        public BattleHelper Battles => new BattleHelper(Loot, Inventory);
         public InventoryBlobHelper Blobs => new InventoryBlobHelper(new ProtobufSerializer(), new GZipCompressionService());
     }
 }

@@ -10,13 +10,6 @@ namespace SAC.Shared.Tests
 {
     public class PvpHelperTests
     {
-        private static readonly long Now = new Game().Timing.GetCurrentTimestamp();
-
-        private static PvpHelper Pvp(Game game)
-        {
-            return new PvpHelper(game.Logger, game.Balancing, game.Timing, game.Inventory);
-        }
-
         private static Game ArenaGame(int chances)
         {
             return new Game()
@@ -32,8 +25,8 @@ namespace SAC.Shared.Tests
         [Fact]
         public void DailyRankRewardComesFromTheBandHoldingTheRank()
         {
-            var pvp = Pvp(new Game().With(new DailyRankRewardBalancingData { NameId = "Top", HighestRank = 1, LowestRank = 10, DiamondReward = 50, GoldReward = 1000, HonorTokenReward = 20 },
-                                          new DailyRankRewardBalancingData { NameId = "Rest", HighestRank = 11, LowestRank = 100, DiamondReward = 5 }));
+            var pvp = new Game().With(new DailyRankRewardBalancingData { NameId = "Top", HighestRank = 1, LowestRank = 10, DiamondReward = 50, GoldReward = 1000, HonorTokenReward = 20 },
+                                          new DailyRankRewardBalancingData { NameId = "Rest", HighestRank = 11, LowestRank = 100, DiamondReward = 5 }).Pvp;
 
             Assert.Equal(new Dictionary<InventorySubType, float> { { InventorySubType.Diamond, 50 }, { InventorySubType.Gold, 1000 }, { InventorySubType.HonorToken, 20 } }, pvp.GetDailyRankReward(10));
             Assert.Equal(5, pvp.GetDailyRankReward(11)[InventorySubType.Diamond]);
@@ -43,18 +36,18 @@ namespace SAC.Shared.Tests
         [Fact]
         public void MatchNeedsTriesLeftAndTheCooldownPassed()
         {
-            var pvp = Pvp(ArenaGame(3));
+            var pvp = ArenaGame(3).Pvp;
             bool Available(CharacterData character) => pvp.IsPvpMatchAvailable(ref character);
 
-            Assert.True(Available(Fighter(Now - 301, 2)));
-            Assert.False(Available(Fighter(Now - 301, 3)));
-            Assert.False(Available(Fighter(Now - 100, 0)));
-            Assert.InRange(pvp.GetPvPCooldownLeft(Fighter(Now - 120, 0)), 179, 180);
+            Assert.True(Available(Fighter(Game.Now - 301, 2)));
+            Assert.False(Available(Fighter(Game.Now - 301, 3)));
+            Assert.False(Available(Fighter(Game.Now - 100, 0)));
+            Assert.InRange(pvp.GetPvPCooldownLeft(Fighter(Game.Now - 120, 0)), 179, 180);
             Assert.Equal(("Arena", 3, 2048), (pvp.GetPvpArena(), pvp.GetMaxChancesPerDay(), pvp.GetPvPBattlereportMaxSize()));
             Assert.True(pvp.HasEnoughPvpChancesToday(null, new StageBalancingData()));
             Assert.False(pvp.HasEnoughPvpChancesToday(null, new StageBalancingData { Chances = 1 }));
 
-            var unconfigured = Pvp(new Game());
+            var unconfigured = new Game().Pvp;
             var fighter = Fighter(0, 0);
             Assert.False(unconfigured.IsPvpMatchAvailable(ref fighter));
             Assert.Equal(long.MaxValue, unconfigured.GetPvPCooldownLeft(fighter));
@@ -64,10 +57,10 @@ namespace SAC.Shared.Tests
         [Fact]
         public void RewardsTurnIntoStackedLoot()
         {
-            var pvp = Pvp(new Game()
+            var pvp = new Game()
                 .With(new NamesBalancingData { NameId = "Gold", DatabaseId = 20 }, new NamesBalancingData { NameId = "HonorToken", DatabaseId = 31 }, new NamesBalancingData { NameId = "Orb", DatabaseId = 55 })
                 .With(new PvpRewardBalancingData { NameId = "Win", GoldReward = 100, HonorTokenReward = 5, AdditionalReward = new KeyValuePair<InventorySubType, int>(InventorySubType.Orb, 2) },
-                      new PvpRewardBalancingData { NameId = "Streak", AdditionalReward = new KeyValuePair<InventorySubType, int>(InventorySubType.Orb, 3) }));
+                      new PvpRewardBalancingData { NameId = "Streak", AdditionalReward = new KeyValuePair<InventorySubType, int>(InventorySubType.Orb, 3) }).Pvp;
 
             var rewards = pvp.GetPvpRewardBalancingDataList(new List<string> { "Win", "Streak" });
             var loot = pvp.GetPvpRewardLoot(rewards);

@@ -13,8 +13,6 @@ namespace SAC.Shared.Tests
 {
     public class RequirementServiceTests
     {
-        private static readonly long Now = new Game().Timing.GetCurrentTimestamp();
-
         internal static List<Requirement> Req(Type type, Compare compare, string value)
         {
             return new List<Requirement> { new Requirement { RequirementType = type, RequirementCompareType = compare, RequirementValue = value } };
@@ -56,12 +54,12 @@ namespace SAC.Shared.Tests
             var requirements = new Game().Requirements;
             var character = new CharacterData
             {
-                CharacterId = "Knight", ChampionLevel = 2, CreationTime = Now - 3 * 86400 - 100,
+                CharacterId = "Knight", ChampionLevel = 2, CreationTime = Game.Now - 3 * 86400 - 100,
                 CharacterStatsData = new CharacterStatsData
                 {
                     OpenedGacha = new Dictionary<string, int> { { "Gacha", 1 } }, BoughtSaleOffer = new Dictionary<string, long> { { "Sale", 1 } },
                     BoughtInShopCategory = new List<string> { "Category" }, AktiveEvent = new List<string> { "Event" },
-                    LastShopTime = Now - 2 * 86400 - 5, LastGachaTime = Now - 119, UsedShop = true
+                    LastShopTime = Game.Now - 2 * 86400 - 5, LastGachaTime = Game.Now - 119, UsedShop = true
                 }
             };
             bool Check(Type type, Compare compare, string value) => requirements.IsRequirementFulfilled(Req(type, compare, value), character, new List<InventoryData>());
@@ -124,7 +122,7 @@ namespace SAC.Shared.Tests
         public void ShopPathChecksMonthlyPayoutAndPurchasedDiamondsApart()
         {
             var requirements = new Game().Requirements;
-            var character = new CharacterData { CharacterStatsData = new CharacterStatsData { BoughtShopOffer = new Dictionary<string, KeyValuePair<int, long>> { { "Payout", new KeyValuePair<int, long>(1, Now - 40 * 86400) } } } };
+            var character = new CharacterData { CharacterStatsData = new CharacterStatsData { BoughtShopOffer = new Dictionary<string, KeyValuePair<int, long>> { { "Payout", new KeyValuePair<int, long>(1, Game.Now - 40 * 86400) } } } };
             bool Shop(List<Requirement> requirement) => requirements.IsRequirementFulfilled(requirement, character, new List<InventoryData>(), new PlayerVipData { Diamonds = 50 }, null, null, 0);
 
             Assert.True(Shop(Req(Type.IsMonthlyPayoutAvailable, Compare.None, "Payout")));
@@ -137,9 +135,9 @@ namespace SAC.Shared.Tests
         {
             var game = new Game().With(new SpecialOfferBalancingData { NameId = "SO", PartOfSeries = "Series", AllowedTimesOfPurchase = 1, DurationInMinutes = 60 });
             var requirements = game.Requirements;
-            var shop = new ShopHelper(game.Logger, game.Timing, requirements, game.Balancing);
-            var offers = new Dictionary<string, SpecialOfferData> { { "SO", new SpecialOfferData { OfferActivationTimeStamp = Now - 60 } }, { "Bought", new SpecialOfferData { LastBoughtTimestamp = Now } } };
-            bool Shop(Type type, Compare compare, string value, ShopHelper shopHelper = null) => requirements.IsRequirementFulfilled(Req(type, compare, value), new CharacterData(), new List<InventoryData>(), new PlayerVipData(), offers, shopHelper, Now - 90 * 60);
+            var shop = game.Shop;
+            var offers = new Dictionary<string, SpecialOfferData> { { "SO", new SpecialOfferData { OfferActivationTimeStamp = Game.Now - 60 } }, { "Bought", new SpecialOfferData { LastBoughtTimestamp = Game.Now } } };
+            bool Shop(Type type, Compare compare, string value, ShopHelper shopHelper = null) => requirements.IsRequirementFulfilled(Req(type, compare, value), new CharacterData(), new List<InventoryData>(), new PlayerVipData(), offers, shopHelper, Game.Now - 90 * 60);
 
             Assert.True(Shop(Type.SOWasActivatedBefore, Compare.None, "SO"));
             Assert.False(Shop(Type.SOWasActivatedBefore, Compare.None, "Bought"));
