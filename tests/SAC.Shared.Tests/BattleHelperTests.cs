@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.Linq;
 using SAC.Shared.BalancingData;
 using SAC.Shared.Enums;
-using SAC.Shared.Helper;
 using SAC.Shared.Models;
 using Xunit;
 

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using SAC.Shared.BalancingData;
 using SAC.Shared.Enums;
-using SAC.Shared.Helper;
 using SAC.Shared.Models;
 using Xunit;
 using Price = System.Collections.Generic.KeyValuePair<SAC.Shared.Enums.InventorySubType, float>;
