@@ -16,7 +16,8 @@ namespace SAC.Shared.Tests
         public readonly ILogger Logger = new StandardErrorLogger();
 
         /// <summary>
-        /// The current Unix time, read once for the data a test makes.
+        /// The current Unix time, read once for the data a test makes; checks against it leave
+        /// room for the seconds a test run takes.
         /// </summary>
         public static readonly long Now = new TimeSynchronizationServiceImpl().GetCurrentTimestamp();
 

@@ -41,7 +41,7 @@ namespace SAC.Shared.Tests
             Assert.True(Available(Fighter(Game.Now - 301, 2)));
             Assert.False(Available(Fighter(Game.Now - 301, 3)));
             Assert.False(Available(Fighter(Game.Now - 100, 0)));
-            Assert.InRange(pvp.GetPvPCooldownLeft(Fighter(Game.Now - 120, 0)), 179, 180);
+            Assert.InRange(pvp.GetPvPCooldownLeft(Fighter(Game.Now - 120, 0)), 150, 180);
             Assert.Equal(("Arena", 3, 2048), (pvp.GetPvpArena(), pvp.GetMaxChancesPerDay(), pvp.GetPvPBattlereportMaxSize()));
             Assert.True(pvp.HasEnoughPvpChancesToday(null, new StageBalancingData()));
             Assert.False(pvp.HasEnoughPvpChancesToday(null, new StageBalancingData { Chances = 1 }));

@@ -59,7 +59,7 @@ namespace SAC.Shared.Tests
                 {
                     OpenedGacha = new Dictionary<string, int> { { "Gacha", 1 } }, BoughtSaleOffer = new Dictionary<string, long> { { "Sale", 1 } },
                     BoughtInShopCategory = new List<string> { "Category" }, AktiveEvent = new List<string> { "Event" },
-                    LastShopTime = Game.Now - 2 * 86400 - 5, LastGachaTime = Game.Now - 119, UsedShop = true
+                    LastShopTime = Game.Now - 2 * 86400 - 600, LastGachaTime = Game.Now - 90, UsedShop = true
                 }
             };
             bool Check(Type type, Compare compare, string value) => requirements.IsRequirementFulfilled(Req(type, compare, value), character, new List<InventoryData>());

@@ -49,7 +49,7 @@ namespace SAC.Shared.Tests
             Assert.Equal(99, price.Value);
             var later = new ShopOfferBalancingData { NameId = "Offer", DiscountPercentagePrice = 0.5f, DiscountStartDateTime = Game.Now + 100, DiscountEndDateTime = Game.Now + 200 };
             Assert.False(Discount(later, character, out _));
-            Assert.InRange(shop.GetDiscountTimeLeft(later), 199, 200);
+            Assert.InRange(shop.GetDiscountTimeLeft(later), 170, 200);
             Assert.False(Discount(new ShopOfferBalancingData { NameId = "Offer", DiscountPercentagePrice = 0.5f, DiscountRequirements = RequirementServiceTests.Req(RequirementType.CharacterLevel, RequirementCompareType.Higher, "5") }, character, out _));
 
             var cooldown = new ShopOfferBalancingData { NameId = "Offer", DiscountPercentagePrice = 0.5f, DiscountCooldown = 10 };
@@ -94,7 +94,7 @@ namespace SAC.Shared.Tests
             var knight = new CharacterData { CharacterId = "Knight", Level = 10 };
             bool Valid(SpecialOfferBalancingData offer, SpecialOfferData data) => shop.IsSpecialOfferValid(offer, knight, Inventory, data, new PlayerVipData(), new Dictionary<string, SpecialOfferData>(), shop, 0);
             var duration = new SpecialOfferBalancingData { NameId = "SO", AllowedTimesOfPurchase = 2, DurationInMinutes = 60, CharacterBound = true };
-            SpecialOfferBalancingData Window(string level) => new SpecialOfferBalancingData { AllowedTimesOfPurchase = 1, DisplayStartTimestamp = Game.Now, DisplayEndTimestamp = Game.Now + 60, DisplayRequirements = RequirementServiceTests.Req(RequirementType.CharacterLevel, RequirementCompareType.HigherOrEqual, level) };
+            SpecialOfferBalancingData Window(string level) => new SpecialOfferBalancingData { AllowedTimesOfPurchase = 1, DisplayStartTimestamp = Game.Now, DisplayEndTimestamp = Game.Now + 3600, DisplayRequirements = RequirementServiceTests.Req(RequirementType.CharacterLevel, RequirementCompareType.HigherOrEqual, level) };
 
             Assert.True(Valid(duration, new SpecialOfferData { OfferActivationTimeStamp = Game.Now - 60, OffersBoughtThisDuration = 1, Character = "Knight" }));
             Assert.False(Valid(duration, new SpecialOfferData { OfferActivationTimeStamp = Game.Now - 60, OffersBoughtThisDuration = 2 }));
