@@ -93,16 +93,16 @@ namespace SAC.Shared.Models
         
         /// <summary>
         /// Stackable if either the Type or the Subtype matches, so a Memory subtype stacks whatever
-        /// its Type.
+        /// its Type. Currencies are amounts held in one entry.
         /// </summary>
         public bool IsStackable()
         {
-            return Type == (int)SAC.Shared.Enums.InventoryType.Resources || Type == (int)SAC.Shared.Enums.InventoryType.Consumable || Type == (int)SAC.Shared.Enums.InventoryType.Vote || Subtype == (int)SAC.Shared.Enums.InventorySubType.Memory || Subtype == (int)SAC.Shared.Enums.InventorySubType.CompanionDice;
+            return Type == (int)SAC.Shared.Enums.InventoryType.Resources || Type == (int)SAC.Shared.Enums.InventoryType.Currency || Type == (int)SAC.Shared.Enums.InventoryType.Consumable || Type == (int)SAC.Shared.Enums.InventoryType.Vote || Subtype == (int)SAC.Shared.Enums.InventorySubType.Memory || Subtype == (int)SAC.Shared.Enums.InventorySubType.CompanionDice;
         }
         
         public bool IsEquipment()
         {
-            return Type == (int)SAC.Shared.Enums.InventoryType.Hands || Type == (int)SAC.Shared.Enums.InventoryType.Armor || Type == (int)SAC.Shared.Enums.InventoryType.Spirit;
+            return Type == (int)SAC.Shared.Enums.InventoryType.Hands || Type == (int)SAC.Shared.Enums.InventoryType.Armor || Type == (int)SAC.Shared.Enums.InventoryType.Jewelry || Type == (int)SAC.Shared.Enums.InventoryType.Spirit;
         }
         
         /// <summary>

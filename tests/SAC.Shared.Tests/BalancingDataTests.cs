@@ -83,10 +83,10 @@ namespace SAC.Shared.Tests
             Assert.True(Of(InventoryType.Consumable).IsStackable());
             Assert.True(Of(InventoryType.Vote).IsStackable());
             Assert.True(Of(InventoryType.Custom, InventorySubType.CompanionDice).IsStackable());
-            Assert.False(Of(InventoryType.Currency, InventorySubType.Gold).IsStackable());
+            Assert.True(Of(InventoryType.Currency, InventorySubType.Gold).IsStackable());
             Assert.True(Of(InventoryType.Hands).IsEquipment());
             Assert.True(Of(InventoryType.Spirit).IsEquipment());
-            Assert.False(Of(InventoryType.Jewelry).IsEquipment());
+            Assert.True(Of(InventoryType.Jewelry).IsEquipment());
             Assert.True(Of(InventoryType.Resources).IsRemovableIfEmpty());
             Assert.False(Of(InventoryType.Vote).IsRemovableIfEmpty());
             Assert.True(Of(InventoryType.Hands).IsDisplayedInInventory());
