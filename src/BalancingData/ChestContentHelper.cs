@@ -32,7 +32,8 @@ namespace SAC.Shared.BalancingData
             return result;
         }
         /// <summary>
-        /// Returns null unless the entry has one or two comma-separated parts.
+        /// Returns null unless the entry has one or two comma-separated parts and the chance, if
+        /// given, is a number written with "." as the decimal separator.
         /// </summary>
         public static ChestContent DeserializeSingleChestContentFromString(string serialized)
         {
@@ -48,7 +49,12 @@ namespace SAC.Shared.BalancingData
                 result.LootName = "";
 
             if (entries.Length > 1)
-                result.Chance = float.Parse(entries[1]);
+            {
+                float chance;
+                if (!float.TryParse(entries[1], System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out chance))
+                    return null;
+                result.Chance = chance;
+            }
             else
                 result.Chance = 0;
 

@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using SAC.Shared.BalancingData;
 using SAC.Shared.Enums;
 using Xunit;
@@ -21,11 +22,22 @@ namespace SAC.Shared.Tests
         [Fact]
         public void ChestContentsParseFromTheirCell()
         {
-            var contents = ChestContentHelper.DeserializeChestContentFromString("Gold,0.5;\nGem;A,1,2;");
+            var contents = ChestContentHelper.DeserializeChestContentFromString("Gold,0.5;\nGem;A,1,2;B,many;");
 
             Assert.Equal(2, contents.Count);
             Assert.Equal(("Gold", 0.5f), (contents[0].LootName, contents[0].Chance));
             Assert.Equal(("Gem", 0f), (contents[1].LootName, contents[1].Chance));
+
+            var culture = CultureInfo.CurrentCulture;
+            CultureInfo.CurrentCulture = new CultureInfo("de-DE");
+            try
+            {
+                Assert.Equal(0.5f, ChestContentHelper.DeserializeSingleChestContentFromString("Gold,0.5").Chance);
+            }
+            finally
+            {
+                CultureInfo.CurrentCulture = culture;
+            }
         }
 
         [Fact]
