@@ -524,11 +524,11 @@ namespace SAC.Shared.Helper
 						for(var i = 0; i < (int)lootModifier.Value; i++)
 						{
 							// The enum member name is used as the balancing name id. If it does
-							// not resolve, CreateLootItem returns null and that null is added to
-							// the list.
+							// not resolve, CreateLootItem returns null and nothing is added.
 							var nameId = Enum.GetName(typeof(InventorySubType), lootModifier.Key);
 							var newItem = CreateLootItem(lootModifier.Key, nameId, 1);
-							newInventoryData.Add(newItem);
+							if(newItem != null)
+								newInventoryData.Add(newItem);
 						}
 					}
 				}

@@ -113,12 +113,12 @@ namespace SAC.Shared.Tests
         public void LootModifiersMultiplyStacksAndAddItems()
         {
             var inventory = new Game().With(new NamesBalancingData { NameId = "MainHand", DatabaseId = 7 }).Inventory;
-            var loot = new List<InventoryData> { Item("1", 55, InventorySubType.Orb, 4), Item("2", 9, InventorySubType.MainHand), Item("3", 20, InventorySubType.Gold, 10) };
+            var loot = new List<InventoryData> { Item("1", 55, InventorySubType.Orb, 4), Item("2", 9, InventorySubType.MainHand), Item("3", 20, InventorySubType.Gold, 10), Item("4", 8, InventorySubType.OffHand) };
 
-            inventory.ModifyLoot(ref loot, new List<KeyValuePair<InventorySubType, float>> { new KeyValuePair<InventorySubType, float>(InventorySubType.Orb, 1.5f), new KeyValuePair<InventorySubType, float>(InventorySubType.MainHand, 2), new KeyValuePair<InventorySubType, float>(InventorySubType.Gold, 2) });
+            inventory.ModifyLoot(ref loot, new List<KeyValuePair<InventorySubType, float>> { new KeyValuePair<InventorySubType, float>(InventorySubType.Orb, 1.5f), new KeyValuePair<InventorySubType, float>(InventorySubType.MainHand, 2), new KeyValuePair<InventorySubType, float>(InventorySubType.Gold, 2), new KeyValuePair<InventorySubType, float>(InventorySubType.OffHand, 1) });
 
-            Assert.Equal(new[] { 6, 1, 20, 1, 1 }, loot.Select(item => item.Value));
-            Assert.Equal(new[] { 7, 7 }, loot.Skip(3).Select(item => item.Name));
+            Assert.Equal(new[] { 6, 1, 20, 1, 1, 1 }, loot.Select(item => item.Value));
+            Assert.Equal(new[] { 7, 7 }, loot.Skip(4).Select(item => item.Name));
         }
 
         [Fact]
