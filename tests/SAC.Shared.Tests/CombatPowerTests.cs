@@ -1,4 +1,6 @@
+using System;
 using System.Collections.Generic;
+using System.Linq;
 using SAC.Shared.BalancingData;
 using SAC.Shared.Enums;
 using SAC.Shared.Models;
@@ -76,6 +78,26 @@ namespace SAC.Shared.Tests
             rating.AddAttributeModifier("base", new AttributeModifier(200, AttributeModifierType.BaseValue));
             Assert.Equal(0.4f, rating.GetAttributeValue(0, 2), 5);
             Assert.Equal(0, rating.GetAttributeValue());
+        }
+
+        [Fact]
+        public void AttributeChangesReportTheRatioOfNewToOldValue()
+        {
+            var factors = new List<float>();
+            var health = new UnitStatsAttribute();
+            health.AddAttributeModifier("base", new AttributeModifier(100, AttributeModifierType.BaseValue));
+            health.SetChangeValueAction(factors.Add);
+            health.AddAttributeModifier("baseFactor", new AttributeModifier(0.2f, AttributeModifierType.BaseFactor));
+            health.AddAttributeModifier("add", new AttributeModifier(30, AttributeModifierType.AdditionalValue));
+            health.RemoveAttributeModifier("add");
+            health.RemoveAttributeModifier("baseFactor");
+
+            var rating = new UnitStatsAttribute(AttributeCapType.HardCapWithRating, 0.8f);
+            rating.AddAttributeModifier("base", new AttributeModifier(200, AttributeModifierType.BaseValue));
+            rating.SetChangeValueAction(factors.Add);
+            rating.AddAttributeModifier("addFactor", new AttributeModifier(1.5f, AttributeModifierType.AdditionalFactor));
+
+            Assert.Equal(new[] { 1.2, 1.25, 0.8, 0.8333, 1.5 }, factors.Select(factor => Math.Round(factor, 4)));
         }
     }
 }

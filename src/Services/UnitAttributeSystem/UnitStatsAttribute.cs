@@ -49,7 +49,8 @@ namespace SAC.Shared.Services.UnitAttributeSystem
         }
 
         /// <summary>
-        /// The callback receives a multiplicative ratio each time a modifier is added or removed.
+        /// The callback receives the ratio of the new uncapped value to the old one each time a
+        /// modifier is added or removed.
         /// </summary>
         public void SetChangeValueAction (ChangeValueActionPerCent changeValue)
         {
@@ -63,19 +64,13 @@ namespace SAC.Shared.Services.UnitAttributeSystem
             // new one is reported.
             RemoveAttributeModifier (name);
 
-            // The ratio is computed against the value before the new modifier is stored, so this
-            // must run before the Add below.
-            if (m_changeValueActionPerCent != null)
-            {
-                // A BaseFactor value is passed straight through as the factor; other types are
-                // reported relative to the current capped value.
-                if (attribute.ValueType == AttributeModifierType.BaseFactor)
-                    m_changeValueActionPerCent (attribute.Value);
-                else
-                    m_changeValueActionPerCent (attribute.Value / GetAttributeValue ());
-            }
-
+            // The ratio is the uncapped value after the new modifier is stored over the value
+            // before it.
+            var oldValue = GetAttributeValueWithoutCap ();
             m_attributeValues.Add (name, attribute);
+
+            if (m_changeValueActionPerCent != null)
+                m_changeValueActionPerCent (GetAttributeValueWithoutCap () / oldValue);
         }
 
         public void RemoveAttributeModifier (string name)
@@ -85,17 +80,13 @@ namespace SAC.Shared.Services.UnitAttributeSystem
             // Unknown names are a no-op and do not fire the callback.
             if (m_attributeValues.TryGetValue (name, out attribute))
             {
-                // Reports the reciprocal of the ratio, measured against the value while the
-                // modifier is still present.
-                if (m_changeValueActionPerCent != null)
-                {
-                    if (attribute.ValueType == AttributeModifierType.BaseFactor)
-                        m_changeValueActionPerCent (1/attribute.Value);
-                    else
-                        m_changeValueActionPerCent (1/ (attribute.Value / GetAttributeValue ()));
-                }
-
+                // Reports the uncapped value without the modifier over the value with it, so an
+                // add followed by a remove cancels out.
+                var oldValue = GetAttributeValueWithoutCap ();
                 m_attributeValues.Remove (name);
+
+                if (m_changeValueActionPerCent != null)
+                    m_changeValueActionPerCent (GetAttributeValueWithoutCap () / oldValue);
             }
         }
 
