@@ -82,7 +82,7 @@ namespace SAC.Shared.Services.UnitAttributeSystem
         /// Filled from m_attributes once, at initialization. The key is the stat name, and
         /// GetCombatPower uses it to look up that name's combat power balancing.
         /// </summary>
-        private HashSet<KeyValuePair<string, UnitStatsAttribute>> m_combatPowerRelevantAttributes;
+        private HashSet<KeyValuePair<string, UnitStatsAttribute>> m_combatPowerRelevantAttributes = new HashSet<KeyValuePair<string, UnitStatsAttribute>>();
 
         private SacBalancingDataService m_balancingProvider;
         private ILogger m_logger;
