@@ -16,21 +16,21 @@ namespace SAC.Shared.BalancingData
             // Line breaks are stripped first so an entry may wrap across lines in the source text
             // without splitting a field.
             serialized = serialized.Replace("\r", "").Replace("\n", "");
-            string[] array = serialized.Split(new char[]
+            string[] entries = serialized.Split(new char[]
             {
                 ';'
             }, System.StringSplitOptions.RemoveEmptyEntries);
-            for (int i = 0; i < array.Length; i++)
+            for (int i = 0; i < entries.Length; i++)
             {
-                string serialized2 = array[i];
+                string entry = entries[i];
                 MonsterSetupData monsterSetupData;
-                if (string.IsNullOrEmpty(serialized2))
+                if (string.IsNullOrEmpty(entry))
                 {
                     continue;
                 }
                 // Entries with no fields or with four or more fields come back null and are
                 // dropped, so malformed entries vanish silently.
-                monsterSetupData = MonsterSetupDataHelper.DeserializeSingleMonsterSetupDataFromString(serialized2);
+                monsterSetupData = MonsterSetupDataHelper.DeserializeSingleMonsterSetupDataFromString(entry);
                 if (monsterSetupData != null)
                 {
                     list.Add(monsterSetupData);
@@ -46,37 +46,37 @@ namespace SAC.Shared.BalancingData
         public static MonsterSetupData DeserializeSingleMonsterSetupDataFromString(string serialized)
         {
             MonsterSetupData monsterSetupData = new MonsterSetupData();
-            string[] array = serialized.Trim().Split(new char[]
+            string[] fields = serialized.Trim().Split(new char[]
             {
                 ','
             }, System.StringSplitOptions.RemoveEmptyEntries);
             // Empty fields are removed by the split, so "Goblin,,25" counts as two fields and 25
             // is then parsed as the spawn type.
-            if (array.Length <= 0 || array.Length >= 4)
+            if (fields.Length <= 0 || fields.Length >= 4)
             {
                 return null;
             }
-            if (array.Length > 0)
+            if (fields.Length > 0)
             {
-                monsterSetupData.UnitName = array[0].Trim();
+                monsterSetupData.UnitName = fields[0].Trim();
             }
             else
             {
                 monsterSetupData.UnitName = string.Empty;
             }
-            if (array.Length > 1)
+            if (fields.Length > 1)
             {
-                monsterSetupData.SpawnType = (SpawnType)System.Enum.Parse(typeof(SpawnType), array[1].Trim(), true);
+                monsterSetupData.SpawnType = (SpawnType)System.Enum.Parse(typeof(SpawnType), fields[1].Trim(), true);
             }
             else
             {
                 monsterSetupData.SpawnType = SpawnType.None;
             }
-            if (array.Length > 2)
+            if (fields.Length > 2)
             {
                 // int.Parse throws on non-numeric text, which aborts the whole list rather than
                 // skipping the entry.
-                monsterSetupData.SpawnChance = int.Parse(array[2]);
+                monsterSetupData.SpawnChance = int.Parse(fields[2]);
             }
             else
             {

@@ -34,21 +34,21 @@ namespace SAC.Shared.BalancingData
           List<SkillCondition> list = new List<SkillCondition>();
           // Line breaks are removed so wrapped text does not split an entry.
           serialized = serialized.Replace("\r", "").Replace("\n", "");
-          string[] array = serialized.Split(new char[]
+          string[] entries = serialized.Split(new char[]
             {
                 ';'
             },System.StringSplitOptions.RemoveEmptyEntries);
-          for (int i = 0; i < array.Length; i++)
+          for (int i = 0; i < entries.Length; i++)
           {
-            string serialized2 = array[i];
-            if (string.IsNullOrEmpty(serialized2))
+            string entry = entries[i];
+            if (string.IsNullOrEmpty(entry))
             {
               continue;
             }
-            var skillContition = SkillConditionHelper.DeserializeSingleSkillConditionFromString(serialized2);
-            if (skillContition != null)
+            var skillCondition = SkillConditionHelper.DeserializeSingleSkillConditionFromString(entry);
+            if (skillCondition != null)
             {
-              list.Add(skillContition);
+              list.Add(skillCondition);
             }
           }
           return list;
@@ -74,36 +74,36 @@ namespace SAC.Shared.BalancingData
           SkillCondition skillCondition = new SkillCondition();
           // Comma is also the field separator, so a value written as "0,5" would be split into two
           // fields.
-          string[] array = serialized.Trim().Split(new char[]
+          string[] fields = serialized.Trim().Split(new char[]
           {
             ','
           },System.StringSplitOptions.RemoveEmptyEntries);
           // Empty fields are dropped by the split, so positions shift when a field is left blank.
-          if (array.Length <= 0 || array.Length >= 4)
+          if (fields.Length <= 0 || fields.Length >= 4)
           {            
             return null;
           }
-          if (array.Length > 0)
+          if (fields.Length > 0)
           {
             // The type is matched ignoring case and Enum.Parse throws on an unknown name, aborting
             // the whole list.
-            skillCondition.ConditionType = (ConditionType)System.Enum.Parse(typeof(ConditionType), array[0].Trim(), true);
+            skillCondition.ConditionType = (ConditionType)System.Enum.Parse(typeof(ConditionType), fields[0].Trim(), true);
           }
           else
           {
             skillCondition.ConditionType = ConditionType.none;
           }
-          if (array.Length > 1)
+          if (fields.Length > 1)
           {
-            skillCondition.ConditionValue = SkillConditionHelper.StringToFloatListCompatible(array[1]);
+            skillCondition.ConditionValue = SkillConditionHelper.StringToFloatListCompatible(fields[1]);
           }
           else
           {
             skillCondition.ConditionValue = 0;
           }
-          if (array.Length > 2)
+          if (fields.Length > 2)
           {
-            skillCondition.ConditionTargets = (ConditionTargets)System.Enum.Parse(typeof(ConditionTargets), array[2].Trim(), true);
+            skillCondition.ConditionTargets = (ConditionTargets)System.Enum.Parse(typeof(ConditionTargets), fields[2].Trim(), true);
           }
           else
           {
