@@ -51,8 +51,6 @@ namespace SAC.Shared.Helper
             var extension = Path.GetExtension(versionizedAssetFilename);
             var assetVersion = GetVersionNumberFromAssetFilename(versionizedAssetFilename);
 
-            var splitName = new List<string>(versionizedAssetFilename.Split('_'));
-
             return versionizedAssetFilename.Replace("_" + assetVersion + extension, extension);
         }
 

@@ -253,7 +253,7 @@ namespace SAC.Shared.Helper
 				if(totalXp < totalXpCost)
 				{
 					//This means we didn't reach max xp cost, block the fusion
-					enhancementCost += (int)(goldCostForItem * ((float)totalXp / (float)totalXpCost));
+					enhancementCost += (int)(goldCostForItem * ((float)totalXp / totalXpCost));
 
 					// The remaining XP becomes progress toward the next level; on the starting
 					// level the stored progress is added back, because it was subtracted from the

@@ -151,13 +151,13 @@ namespace SAC.Shared.Helper
             if (characterStatsData.BoughtShopOffer != null)
             {
                 characterStatsData.BoughtShopOffer.TryGetValue(shopOfferBalancingData.NameId, out var boughtOffer);
-                var amountPurchaseFactor = boughtOffer.Key * (float)shopOfferBalancingData.AmountPriceFactor;
+                var amountPurchaseFactor = boughtOffer.Key * shopOfferBalancingData.AmountPriceFactor;
                 var priceValue = shopOfferBalancingData.Price.Value;
                 priceIncreaseValue = (int)(amountPurchaseFactor * priceValue);
             }
 
             // The base price is truncated to int here, so fractional prices lose their fraction.
-            return new KeyValuePair<InventorySubType, float>(shopOfferBalancingData.Price.Key, (float)((int)shopOfferBalancingData.Price.Value + priceIncreaseValue));
+            return new KeyValuePair<InventorySubType, float>(shopOfferBalancingData.Price.Key, (int)shopOfferBalancingData.Price.Value + priceIncreaseValue);
         }
 
         public KeyValuePair<InventorySubType, float> GetPrice(CharacterData characterData, List<InventoryData> inventoryList, ShopOfferBalancingData shopOfferBalancingData, KeyValuePair<InventorySubType, float> lootShopPrice, int refreshFriendCharacterAmount, out bool usedDiscount)
@@ -201,8 +201,7 @@ namespace SAC.Shared.Helper
             if (!characterData.Timers.TryGetValue(shopCategoryTimerType, out var restockTimerTimestamp))
                 return false;
 
-            KeyValuePair<int, long> boughtOffer;
-            boughtOffer = new KeyValuePair<int, long>();
+            var boughtOffer = new KeyValuePair<int, long>();
             var hasBoughtAnyAmount = characterData.CharacterStatsData.BoughtShopOffer != null && characterData.CharacterStatsData.BoughtShopOffer.TryGetValue(shopOfferBalancingData.NameId, out boughtOffer);
             if (!hasBoughtAnyAmount)
                 return false;

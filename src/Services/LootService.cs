@@ -140,10 +140,9 @@ namespace SAC.Shared.Services
                 return null;
             }
 
-            var copyOfRolledData = new LootBalancingData();
             // The result is copied so the randomized Value below does not alter the shared
             // balancing entry.
-            copyOfRolledData = rolledData.GetDeepCopy();
+            var copyOfRolledData = rolledData.GetDeepCopy();
             // With Value 10 and Span 3, the result falls in 7 to 13.
             copyOfRolledData.Value = GetRandomInSpan(copyOfRolledData.Value, (int)copyOfRolledData.Span);
 

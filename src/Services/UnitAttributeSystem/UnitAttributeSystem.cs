@@ -469,9 +469,8 @@ namespace SAC.Shared.Services.UnitAttributeSystem
             if (weaponMasteries.Count > 0)
             {
                 int weaponMasteryRanks = 0;
-                foreach(var weaponMasteryInfo in weaponMasteries)
+                foreach(var weaponMastery in weaponMasteries)
                 {
-                    var weaponMastery = (InventoryData)weaponMasteryInfo;
                     weaponMasteryRanks += weaponMastery.Value;
                 }
                 // A total of zero adds no modifier at all.
@@ -482,9 +481,8 @@ namespace SAC.Shared.Services.UnitAttributeSystem
             if (spiritMasteries.Count > 0)
             {
                 int spiritMasteryRanks = 0;
-                foreach (var spiritMasteryInfo in spiritMasteries)
+                foreach (var spiritMastery in spiritMasteries)
                 {
-                    var spiritMastery = (InventoryData)spiritMasteryInfo;
                     spiritMasteryRanks += spiritMastery.Value;
                 }
                 if(spiritMasteryRanks > 0)
