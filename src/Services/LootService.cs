@@ -375,7 +375,7 @@ namespace SAC.Shared.Services
 
             // Picks from 0 up to the total weight minus one; zero total weight yields 0.
             var result = m_random.Next(0, maxValue);
-            var temp = 0;
+            var cumulativeWeight = 0;
 
             // The order is shuffled after the draw, so which entry a given number hits changes
             // each roll.
@@ -383,11 +383,11 @@ namespace SAC.Shared.Services
 
             foreach (KeyValuePair<TBalancingDataType, int> kvP in shuffledList)
             {
-                temp += kvP.Value;
+                cumulativeWeight += kvP.Value;
 
                 // The result hits the entry whose weight span holds it, so an entry of weight 0
                 // is never picked.
-                if (result < temp)
+                if (result < cumulativeWeight)
                 {
                     var balancingData = kvP.Key;
                         
@@ -403,10 +403,10 @@ namespace SAC.Shared.Services
 
                         // Nested chest contents are looked up as chests and rolled again, with no
                         // limit on depth.
-                        var averageData = RollGenericBalancingTypeByWeight(GetBalancingDataDictionary(chestData.ChestContent, m_sacBalancingDataService.GetBalancingDataProvider<ChestBalancingData>()), true);
+                        var nestedRoll = RollGenericBalancingTypeByWeight(GetBalancingDataDictionary(chestData.ChestContent, m_sacBalancingDataService.GetBalancingDataProvider<ChestBalancingData>()), true);
 
                         // If the nested roll is not of the requested type, the cast gives null.
-                        return averageData as TBalancingDataType;
+                        return nestedRoll as TBalancingDataType;
                     }
                     else
                     {

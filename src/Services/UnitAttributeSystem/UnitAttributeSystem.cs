@@ -513,11 +513,11 @@ namespace SAC.Shared.Services.UnitAttributeSystem
                 alloverRanks = alloverRanks - skillRankBalancingData.NeededSkillRanks;
                 // Only the first value of the rank's modifier dictionary is used. An empty
                 // dictionary adds 0.
-                float[] temp = new float[skillRankBalancingData.AttributModifier.Count];
-                skillRankBalancingData.AttributModifier.Values.CopyTo(temp, 0);
+                float[] rankModifierValues = new float[skillRankBalancingData.AttributModifier.Count];
+                skillRankBalancingData.AttributModifier.Values.CopyTo(rankModifierValues, 0);
                 float rankBonus = 0;
-                if (temp.Length > 0)
-                    rankBonus = temp[0];
+                if (rankModifierValues.Length > 0)
+                    rankBonus = rankModifierValues[0];
                 masteryBonus += rankBonus;
                 masteryRank++;
             }
