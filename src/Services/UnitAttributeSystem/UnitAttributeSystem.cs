@@ -298,11 +298,11 @@ namespace SAC.Shared.Services.UnitAttributeSystem
         }
 
         /// <summary>
-        /// Walks inventory subtypes 1 through 8 as equipment slots.
+        /// Walks the equipment subtypes, MainHand through Earring, as slots.
         /// </summary>
         private void InitializeEquipmentAttributes()
         {
-            for(int i = 1; i <9; i++)
+            for(int i = (int)InventorySubType.MainHand; i <= (int)InventorySubType.Earring; i++)
             {
                 var equipmentSubType = (InventorySubType)i;
                 var equipmentIdent = string.Empty;
