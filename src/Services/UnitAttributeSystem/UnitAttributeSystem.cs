@@ -242,7 +242,6 @@ namespace SAC.Shared.Services.UnitAttributeSystem
 
             // Collected after all names are registered, so a name added later in this method is
             // still considered.
-            m_combatPowerRelevantAttributes = new HashSet<KeyValuePair<string, UnitStatsAttribute>>();
             foreach(var attributeSetup in m_attributes)
             {
                 if (attributeSetup.Value.m_IsCombatPowerRelevant)
